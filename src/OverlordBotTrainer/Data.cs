@@ -89,6 +89,27 @@ namespace OverlordBotTrainer
             };
 
         /// <summary>
+        /// Airfields by their first name, which is also the first entry of each list; the rest are
+        /// the other names under which Landmarks writes the same airfield. RecordingControl finds a
+        /// key in the sentence and offers the list to swap the name.
+        /// </summary>
+        public static readonly Dictionary<string, List<string>> Airfields = new Dictionary<string, List<string>>
+            {
+                { "eindhoven", new List<string> { "eindhoven", "B-78 eindhoven", "B-78" } },
+                { "helmond", new List<string> { "helmond", "B-86 helmond" } },
+                { "melsbroek", new List<string> { "melsbroek", "B-58 melsbroek" } },
+                { "grimbergen", new List<string> { "grimbergen", "B-60 grimbergen" } },
+                { "deurne", new List<string> { "deurne", "B-70 deurne" } },
+                { "gilze", new List<string> { "gilze", "B-77 gilze rijen" } },
+                { "le culot", new List<string> { "le culot", "A-89 le culot" } },
+                { "saint trond", new List<string> { "saint trond", "A-92 saint trond", "saint truiden" } },
+                { "bonn", new List<string> { "bonn", "bonn hangelar" } },
+                { "anapa", new List<string> { "anapa" } },
+                { "krymskaya", new List<string> { "krymskaya" } },
+                { "gelendzhik", new List<string> { "gelendzhik" } }
+            };
+
+        /// <summary>
         /// Names by which high command is addressed.
         /// </summary>
         public static readonly List<string> HighCommandCallsigns = new List<string> { "kenway", "longbow", "command", "control" };
