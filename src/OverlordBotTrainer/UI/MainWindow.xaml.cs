@@ -1,11 +1,13 @@
 /*
  * The start window: pickers for the input and output devices that every RecordingControl records
  * from and plays to, and a scrolling page of ten practice sentences, each in its own
- * RecordingControl.
+ * RecordingControl. Save keeps the accepted recordings in the recordings folder and fills the page
+ * anew.
  */
 using NAudio.CoreAudioApi;
 using OverlordBotTrainer.Audio;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -33,6 +35,16 @@ namespace OverlordBotTrainer.UI
                 var sentence = Sentences.MakeSentence();
                 RecordingControls.Children.Add(new RecordingControl(sentence.Airfields, sentence.Text));
             }
+        }
+
+        private void Save(object sender, RoutedEventArgs e)
+        {
+            var store = new RecordingStore("recordings");
+            foreach (var control in RecordingControls.Children.OfType<RecordingControl>().Where(c => c.RecordingAccepted))
+            {
+                store.Save(control.RecordedAudio, control.SampleSentence.Text);
+            }
+            FillSentences();
         }
 
         private void InputDevice_SelectionChanged(object sender, SelectionChangedEventArgs e)
