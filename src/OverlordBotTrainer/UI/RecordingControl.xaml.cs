@@ -114,6 +114,7 @@ namespace OverlordBotTrainer.UI
         {
             if (_memoryStream == null) return;
             RecordingButton.IsEnabled = false;
+            PlaybackButton.IsEnabled = false;
             RecordingAcceptedCheckbox.IsEnabled = false;
             AirfieldName.IsEnabled = false;
             // Setting Position rewinds the shared stream, which recording or an earlier playback
@@ -131,7 +132,9 @@ namespace OverlordBotTrainer.UI
         public void AudioOutput_PlaybackStopped(object sender, StoppedEventArgs e)
         {
             // This is where the accept box becomes usable again after a recording.
+            (sender as WasapiOut)?.Dispose();
             RecordingButton.IsEnabled = true;
+            PlaybackButton.IsEnabled = true;
             RecordingAcceptedCheckbox.IsEnabled = true;
             AirfieldName.IsEnabled = true;
         }
