@@ -69,7 +69,7 @@ namespace OverlordBotTrainer
         /// </summary>
         public string AsWords => _number < 0 ? _callSign : $"{_callSign}-{NumberToWord()}";
 
-        private object NumberToWord()
+        private string NumberToWord()
         {
             switch (_number)
             {
