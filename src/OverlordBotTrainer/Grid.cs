@@ -61,7 +61,7 @@ namespace OverlordBotTrainer
             var b = grid % 100;
             // For example, 1207 gives "twelve" and "oh seven", joined as "twelve oh seven", and
             // 2030 gives "twenty thirty".
-            return string.Format($"{TwoDigitsToWords(a)} {TwoDigitsToWords(b)}");
+            return $"{TwoDigitsToWords(a)} {TwoDigitsToWords(b)}";
         }
 
         internal int First => grid / 100;
